@@ -98,7 +98,7 @@ namespace TcpClientSample
 		private string m_message = "";
         private string m_serverIp      = "0.0.0.0";
         private int    m_serverPort    = 696;
-		private string m_ProgramFolder ="\\Program Files\\Home Control\\";
+		private string m_ProgramFolder =AppDomain.CurrentDomain.BaseDirectory.TrimEnd(System.IO.Path.DirectorySeparatorChar) + System.IO.Path.DirectorySeparatorChar; //"\\Program Files\\Home Control\\" on the Pocket PC
 
 		private string m_sendMessageText  = "";
 		private string m_sendMessageText2 = "";
@@ -797,6 +797,7 @@ namespace TcpClientSample
 
 		private void HomeControl_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
+			this.Closing -= new System.ComponentModel.CancelEventHandler(this.HomeControl_Closing);
 			Application.Exit();
 		}
 
