@@ -15,10 +15,14 @@ namespace HomeControl.Tests
 	{
 		public readonly TcpClientSample.HomeControl Form = new TcpClientSample.HomeControl();
 
-		public Window()
+		public Window(Peer peer = null)
 		{
 			Form.Show();
 			Application.DoEvents();
+			if (peer != null)
+			{
+				Get<TextBox>("textBoxServerPort").Text = peer.Port.ToString();
+			}
 		}
 
 		public T Get<T>(string field)
