@@ -778,6 +778,8 @@ namespace TcpClientSample
 			this.Text = resources.GetString("$this.Text");
 			this.Closing += new System.ComponentModel.CancelEventHandler(this.HomeControl_Closing);
 			this.Load += new System.EventHandler(this.HomeControl_Load);
+			this.KeyPreview = true;
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.HomeControl_KeyDown);
 			this.tabPage2.ResumeLayout(false);
 			this.tabPage3.ResumeLayout(false);
 			this.TabControl1.ResumeLayout(false);
@@ -934,7 +936,7 @@ namespace TcpClientSample
 			}
 			else
 			{
-				radioFilePlay.Checked=false;
+				radioFileEnq.Checked=true;
 			}
 			UpdateButtons();
 

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -80,6 +82,26 @@ namespace HomeControl.Tests
 		}
 
 		[Fact]
+		public void ArrowAndEnterKeysPressTheButtonsOfTheProgramShown()
+		{
+			using (var peer = new Peer(command => ""))
+			using (var window = new Window(peer))
+			{
+				window.Get<TabControl>("TabControl1").SelectedIndex = 2;
+				window.Click("btnProgNext");
+				var focused = window.Get<TextBox>("textBoxPrograms");
+				foreach (Keys key in new[] { Keys.Up, Keys.Down, Keys.Left, Keys.Right, Keys.Return })
+				{
+					// WM_KEYDOWN as the focused control receives it
+					var message = Message.Create(focused.Handle, 0x100, (IntPtr)key, IntPtr.Zero);
+					typeof(Control).GetMethod("ProcessKeyMessage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(focused, new object[] { message });
+				}
+				window.WaitFor(() => peer.Commands.Length == 5);
+				Assert.Equal(new[] { "Program2|BTN5", "Program2|BTN11", "Program2|BTN7", "Program2|BTN9", "Program2|BTN8" }, peer.Commands);
+			}
+		}
+
+		[Fact]
 		public void SyncListsTheFilesOfTheChosenList()
 		{
 			string files = "a.mp3".PadRight(40) + "b.mp3".PadRight(40);
@@ -123,6 +145,20 @@ namespace HomeControl.Tests
 				list.SelectedIndex = 0;
 				window.WaitFor(() => peer.Commands.Length == 2);
 				Assert.Equal(new[] { "file2|p|1", "file2|e|0" }, peer.Commands);
+			}
+		}
+
+		[Fact]
+		public void AFirstListThatSaysEnqueueEnqueuesFromTheStart()
+		{
+			using (var peer = new Peer(command => ""))
+			using (var window = new Window(peer))
+			{
+				var list = window.Get<ListBox>("listBoxFiles");
+				list.Items.Add("a.mp3");
+				list.SelectedIndex = 0;
+				window.WaitFor(() => peer.Commands.Length == 1);
+				Assert.Equal("file1|e|0", peer.Commands[0]);
 			}
 		}
 

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using TcpClientSample;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
