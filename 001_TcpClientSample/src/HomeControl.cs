@@ -983,6 +983,14 @@ namespace TcpClientSample
 		{
 			//Reset all pictures
 			System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.WaitCursor;
+			foreach (PictureBox pic in new PictureBox[] { pic1, pic2, pic3, pic4, pic5, pic6, pic7, pic8, pic9, pic10, pic11, pic12 })
+			{
+				if (pic.Image!=null)
+				{
+					pic.Image.Dispose();
+					pic.Image=null;
+				}
+			}
 			pic1.Visible=false;
 			pic2.Visible=false;
 			pic3.Visible=false;
@@ -1291,7 +1299,23 @@ namespace TcpClientSample
 			}
 			m_sendMessageText2=message2;
 
-			System.Threading.Thread sendThread = new System.Threading.Thread(new System.Threading.ThreadStart(SendMessageThread));
+			//The thread gets its own copy of the message and the server, and reports its errors in the log
+			string serverIP=textBoxServerIP.Text;
+			string serverPort=textBoxServerPort.Text;
+			System.Threading.Thread sendThread = new System.Threading.Thread(() =>
+			{
+				try
+				{
+					SendMessageThread(message, message2, serverIP, serverPort);
+				}
+				catch (Exception ex)
+				{
+					if (!IsDisposed)
+					{
+						BeginInvoke(new Action<string>(ShowMessage), ex.Message);
+					}
+				}
+			});
 			sendThread.Start();
 
 			System.Threading.Thread.Sleep(250);
@@ -1299,28 +1323,28 @@ namespace TcpClientSample
 
 
 		}
-		private void SendMessageThread()
+		private void SendMessageThread(string sendMessageText, string sendMessageText2, string serverIP, string serverPort)
 		{
 			IPAddress ipAddress = null;
 
 			m_message = string.Empty;
 
-			ipAddress=IPAddress.Parse(textBoxServerIP.Text);
+			ipAddress=IPAddress.Parse(serverIP);
 			TcpClient client = new TcpClient();
-			client.Connect(new IPEndPoint(ipAddress, Convert.ToInt32(textBoxServerPort.Text)));
+			client.Connect(new IPEndPoint(ipAddress, Convert.ToInt32(serverPort)));
 			System.IO.Stream networkStream;
 
 			byte[] outStream;
 			string message;
 
-			message=m_sendMessageText;
+			message=sendMessageText;
 			outStream=System.Text.Encoding.ASCII.GetBytes(message.ToCharArray());
 			client.GetStream().Write(outStream, 0, outStream.Length);
 			networkStream = client.GetStream();
 
-			if (m_sendMessageText2 != "")  
+			if (sendMessageText2 != "")  
 			{
-				message=m_sendMessageText2;
+				message=sendMessageText2;
 				outStream=System.Text.Encoding.ASCII.GetBytes(message.ToCharArray());
 				client.GetStream().Write(outStream, 0, outStream.Length);
 				networkStream = client.GetStream();
@@ -1334,14 +1358,14 @@ namespace TcpClientSample
 			inStream = new byte[bSize];
 			readBytes = networkStream.Read(inStream, 0, bSize);
 			data=System.Text.Encoding.ASCII.GetString(inStream,0,readBytes);
-			if (!m_sendMessageText.StartsWith("list|file"))
+			if (!sendMessageText.StartsWith("list|file"))
 			{
-				ShowMessage(data);
+				BeginInvoke(new Action<string>(ShowMessage), data);
 			}
 
-			while(readBytes>0)
+			while(readBytes>0 && sendMessageText.StartsWith("list|file"))
 			{	
-				listBoxFiles.Items.Add(data);
+				BeginInvoke(new Action<string>(file => listBoxFiles.Items.Add(file)), data);
 				readBytes = networkStream.Read(inStream, 0, inStream.Length);
 				data=System.Text.Encoding.ASCII.GetString(inStream,0,readBytes);
 			}
@@ -1377,6 +1401,10 @@ namespace TcpClientSample
 
 		private void listBoxFiles_SelectedIndexChanged(object sender, System.EventArgs e)
 		{
+				if (listBoxFiles.SelectedIndex==-1) //Cleared list: no file chosen
+				{
+					return;
+				}
 				System.Windows.Forms.Cursor.Current=System.Windows.Forms.Cursors.WaitCursor;
 				if (radioFileEnq.Checked) 
 				{

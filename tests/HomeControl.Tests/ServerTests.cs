@@ -23,9 +23,13 @@ namespace HomeControl.Tests
 			using (var peer = new Peer(Login, "127.0.0.2"))
 			using (var window = new Window(peer))
 			{
-				window.Get<TextBox>("textBoxServerIP").Text = "127.0.0.2";
+				var address = window.Get<TextBox>("textBoxServerIP");
 				var password = window.Get<TextBox>("textPwd");
 				var connect = window.Get<PictureBox>("btnConnect");
+				address.Text = "127.0.0.x";
+				window.Click("btnConnect");
+				window.WaitFor(() => window.Items("listBoxlog").Length == 4);
+				address.Text = "127.0.0.2";
 				password.Text = "nope";
 				window.Click("btnConnect");
 				window.WaitFor(() => window.Items("listBoxlog").Contains("#wrong password"));
@@ -37,7 +41,10 @@ namespace HomeControl.Tests
 				window.Click("btnConnect");
 				window.WaitFor(() => !connect.Visible);
 				Assert.Equal(new[] { "Pwd|nope", "Pwd|", "Pwd|homecontrol" }, peer.Commands);
-				Assert.Equal(new[] { "#wrong password", "Connected to (127.0.0.2," + peer.Port + ")!" }, window.Items("listBoxlog").Skip(3));
+				var log = window.Items("listBoxlog").Skip(3);
+				Assert.StartsWith("#", log.First());
+				Assert.Equal(new[] { "#wrong password", "Connected to (127.0.0.2," + peer.Port + ")!" }, log.Skip(1));
+				Assert.Empty(window.Items("listBoxFiles"));
 			}
 		}
 
@@ -105,15 +112,25 @@ namespace HomeControl.Tests
 		public void SyncListsTheFilesOfTheChosenList()
 		{
 			string files = "a.mp3".PadRight(40) + "b.mp3".PadRight(40);
-			using (var peer = new Peer(command => command == "list|file2" ? files : ""))
+			// a slow server: the list comes after a search typed at once has been sent
+			using (var peer = new Peer(command =>
+			{
+				if (command != "list|file2")
+				{
+					return "";
+				}
+				System.Threading.Thread.Sleep(600);
+				return files;
+			}))
 			using (var window = new Window(peer))
 			{
 				window.Get<ComboBox>("comboBoxFiles").SelectedIndex = 1;
 				window.Click("btnSync");
-				window.WaitFor(() => window.Items("listBoxFiles").Length == 2);
-				Assert.Equal(new[] { "list|file2" }, peer.Commands);
+				window.Get<TextBox>("textFileSearch").Text = "a";
+				window.WaitFor(() => peer.Commands.Length == 2 && window.Items("listBoxFiles").Length == 2);
+				Assert.Equal(new[] { "list|file2", "filter|a" }, peer.Commands);
 				Assert.Equal(new[] { "a.mp3".PadRight(40), "b.mp3".PadRight(40) }, window.Items("listBoxFiles"));
-				Assert.Equal(new[] { "#list|file2" }, window.Items("listBoxlog").Skip(3));
+				Assert.Equal(new[] { "#list|file2", "#filter|a" }, window.Items("listBoxlog").Skip(3));
 			}
 		}
 

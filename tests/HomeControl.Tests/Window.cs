@@ -16,6 +16,8 @@ namespace HomeControl.Tests
 
 		public Window(Peer peer = null)
 		{
+			// as on the Pocket PC, where a control is only touched on the thread that made it
+			Control.CheckForIllegalCrossThreadCalls = true;
 			Form.Show();
 			Application.DoEvents();
 			if (peer != null)
